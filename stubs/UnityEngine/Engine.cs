@@ -39,11 +39,26 @@ namespace UnityEngine
         /// <summary>Destroys every object, as loading an empty scene does.</summary>
         public static void Reset()
         {
-            foreach (var go in s_objects.ToArray()) if (go && go.transform.parent == null) go.DestroyNow();
+            DestroyHierarchies(s_objects.Where(go => go.transform.parent == null).ToArray());
             s_objects.Clear();
             s_pendingDestroy.Clear();
             Time.time = 0f;
             Time.frameCount = 0;
+        }
+
+        /// <summary>Every script gets OnDisable and OnDestroy while the objects are still whole; then they are gone.</summary>
+        internal static void DestroyHierarchies(GameObject[] roots)
+        {
+            var all = roots.Where(r => r).SelectMany(r => r.Hierarchy()).ToArray();
+            foreach (var go in all)
+                foreach (var c in go.m_components.ToArray()) Deactivate(c, true, true);
+            foreach (var go in all)
+            {
+                foreach (var c in go.m_components) c.m_destroyed = true;
+                go.m_destroyed = true;
+                s_objects.Remove(go);
+            }
+            foreach (var r in roots) r.transform.SetParent(null);
         }
 
         static void Send(Behaviour[] behaviours, string message)

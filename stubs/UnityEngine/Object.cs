@@ -59,6 +59,7 @@ namespace UnityEngine
             Engine.s_objects.Add(this);
         }
 
+        public string tag { get; set; } = "Untagged";
         public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)m_components[0]; } }
         public bool activeSelf { get { return m_activeSelf; } }
@@ -118,14 +119,13 @@ namespace UnityEngine
                 if (c) Engine.Call(c, methodName, value);
         }
 
-        internal override void DestroyNow()
+        internal override void DestroyNow() { Engine.DestroyHierarchies(new[] { this }); }
+
+        internal IEnumerable<GameObject> Hierarchy()
         {
-            if (m_destroyed) return;
-            foreach (var child in transform.m_children.ToArray()) child.gameObject.DestroyNow();
-            foreach (var c in m_components.Skip(1).ToArray()) c.DestroyNow();
-            m_destroyed = transform.m_destroyed = true;
-            transform.SetParent(null);
-            Engine.s_objects.Remove(this);
+            yield return this;
+            foreach (var child in transform.m_children.ToArray())
+                foreach (var go in child.gameObject.Hierarchy()) yield return go;
         }
     }
 
@@ -195,6 +195,11 @@ namespace UnityEngine
     {
         public int pixelWidth = 1920, pixelHeight = 1080;
         public float orthographicSize = 5f;
+        /// <summary>The first enabled camera tagged "MainCamera".</summary>
+        public static Camera main
+        {
+            get { return Engine.s_objects.Where(g => g.tag == "MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c && c.isActiveAndEnabled); }
+        }
         float PixelsPerUnit { get { return pixelHeight / (2f * orthographicSize); } }
         public Vector3 WorldToScreenPoint(Vector3 p)
         {
@@ -275,7 +280,7 @@ namespace UnityEngine
 
         static GameObject CloneObjects(GameObject src, Dictionary<Object, Object> map)
         {
-            var dst = new GameObject(src.name, false);
+            var dst = new GameObject(src.name, false) { tag = src.tag };
             map[src] = dst;
             foreach (var c in src.m_components)
             {
