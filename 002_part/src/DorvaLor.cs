@@ -4,7 +4,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel {
   /// that type, so a wrong key makes the cast throw InvalidCastException. Renumbering or reordering
   /// cases changes which type each key means.
   /// </summary>
-  protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
+  protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
     switch (key) {
       // Reference types are cast directly, so a null value reaches Write as null. Whatever happens
       // next depends on that overload.
@@ -93,7 +93,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel {
   /// Every key here must name the same type as the matching key in Serialize. If the two switches
   /// drift apart, data written as one type would be read back as another.
   /// </summary>
-  protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+  protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
     switch(key) {
       // For reference types a null value passes straight through, and Read is expected to create
       // the instance. Whatever Read returns is what the caller receives, so a new object may

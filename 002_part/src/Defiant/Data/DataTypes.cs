@@ -1,0 +1,69 @@
+// The save-data types the model in DorvaLor reads and writes. Nothing reads or writes a member of
+// them, so each is an empty message.
+namespace Defiant.Data {
+  public class AdventureCardData { }
+  public class TrialCardData { }
+  public class EncounterCardData { }
+  public class CompanionCardData { }
+  public class CardSortMethodEvenlyDistributeData { }
+  public class DungeonSizeEndlessData { }
+  public class DungeonSizeFitData { }
+  public class CardData { }
+  public class AdventureData { }
+  public class AdventuresTrackingData { }
+  public class AdventureTrackingData { }
+  public class AnalyticsData { }
+  public class AnalyticsRewardDeckData { }
+  public class AnalyticsTrialOutcomeData { }
+  public class BlackboardData { }
+  public class BossCreatureSaveData { }
+  public class BossSaveData { }
+  public class CardSetData { }
+  public class CardSortMethodData { }
+  public class ChallengeData { }
+  public class ChallengeResultData { }
+  public class ChallengeSaveData { }
+  public class ChallengeStatsData { }
+  public class CombatStatsData { }
+  public class CompanionStatsData { }
+  public class CounterMetaModifierData { }
+  public class MetaModifierData { }
+  public class CustomisationData { }
+  public class DeckData { }
+  public class DungeonData { }
+  public class DungeonLevelData { }
+  public class DungeonSizeData { }
+  public class DungeonSizeFitComboData { }
+  public class EnumHintAttribute { }
+  public class EquipmentData { }
+  public class FactionRuleChangeData { }
+  public class GameData { }
+  public class KeyData { }
+  public class MapData { }
+  public class MapLayoutData {
+    public enum OrderMethodType { }
+  }
+  public class MapSlotData { }
+  public class ModData { }
+  public class ObjectiveChannelData { }
+  public class ObjectiveData { }
+  public class PlayerData { }
+  public class PlayerDeckData { }
+  public class ProfileCollectionData { }
+  public class ProfileData { }
+  public class QuestCardMetaModifierData { }
+  public class RuleChangeData { }
+  public class SaveData { }
+  public class ScoreData { }
+  public class ScoreHistoryData { }
+  public class ScoreItemData { }
+  public class ShopData { }
+  public class SlotData { }
+  public class SpiceData { }
+  public class SuitData { }
+  public class TokenInstanceData { }
+  public class TokenOwnerData { }
+  public class TrialData { }
+  public class TrialOutcomeData { }
+  public class VoiceClipData { }
+}
