@@ -1087,6 +1087,12 @@ namespace Sapphire.PostProcess
 
         #region Debug
 
+        void OnGUI()
+        {
+            if (DebugPostStackTextures)
+                DrawPostStackTextures();
+        }
+
         /// <summary>
         /// Draws the LUT and the current noise texture stacked from the top left at native size,
         /// for debugging.
