@@ -22,4 +22,19 @@ public class FPSLabel : MonoBehaviour
         }
         enabled = false;
     }
+
+    void Update()
+    {
+        m_accumulatedFPS += 1f / Time.deltaTime;
+        m_framesOfAccumulation++;
+        m_accumulationTimeLeft -= Time.deltaTime;
+        if (m_accumulationTimeLeft <= 0f)
+        {
+            m_label.enabled = true;
+            m_label.text = (m_accumulatedFPS / m_framesOfAccumulation).ToString("0.0");
+            m_accumulatedFPS = 0f;
+            m_framesOfAccumulation = 0;
+            m_accumulationTimeLeft = m_updateInterval;
+        }
+    }
 }

@@ -1,0 +1,9 @@
+namespace Defiant.EnvironmentalStates
+{
+    public enum EnvironmentStateFaction
+    {
+        None,
+        Order,
+        Chaos,
+    }
+}
