@@ -689,12 +689,12 @@ public class UIInventory : MonoBehaviour
     }
 
     /// <summary>
-    /// Search starts at the current index, so it is included, and wraps round to the front. With
-    /// the index at -1 the first loop would throw, so a state must be selected first.
+    /// Search starts after the current index and wraps round to the front, leaving the current
+    /// state out; with the index at -1 it starts at the first state.
     /// </summary>
     public int GetNextContextStateIndex()
     {
-        for (int i = m_contextStateIndex; i < m_contextStates.Length; i++)
+        for (int i = m_contextStateIndex + 1; i < m_contextStates.Length; i++)
         {
             var state = m_contextStates[i];
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// Inspects an equipment card the way context cards are inspected: zoomed, with selection locked on
+/// it, until back returns it to its slot.
+/// </summary>
+public class UIInventoryState_InspectEquipment : UIInventoryState_InspectContext
+{
+}
