@@ -146,7 +146,7 @@ namespace Tests
             Engine.Run(6);
             Assert.NotEqual(start[0], cards[0].transform.position);
             Assert.Equal(start[2], cards[2].transform.position);
-            Assert.False(cards.Any(inPlace));
+            Assert.DoesNotContain(cards, c => inPlace(c));
 
             while (Time.time < 0.6f - 1e-4f)
                 Engine.Step();
