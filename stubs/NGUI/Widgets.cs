@@ -55,10 +55,9 @@ public abstract class UITweener : MonoBehaviour
     bool m_playing, m_forward;
     float m_delayLeft;
 
-    public bool isPlaying { get { return m_playing; } }
     public void PlayForward() { Play(true); }
     public void PlayReverse() { Play(false); }
-    public void Play(bool forward)
+    void Play(bool forward)
     {
         m_forward = forward;
         m_delayLeft = delay;

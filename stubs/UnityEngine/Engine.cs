@@ -114,21 +114,12 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        internal readonly float m_Seconds;
-        public WaitForSeconds(float seconds) { m_Seconds = seconds; }
-    }
-
     /// <summary>A running coroutine: resumed once a frame, after Update, when what it waits for is over.</summary>
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         readonly MonoBehaviour m_owner;
         readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
         object m_wait;
-        float m_resumeTime;
         int m_lastFrame = -1;
         internal bool m_done;
 
@@ -137,7 +128,6 @@ namespace UnityEngine
         internal void Tick()
         {
             if (m_done || m_lastFrame == Time.frameCount) return;
-            if (m_wait is WaitForSeconds && Time.time < m_resumeTime) return;
             var co = m_wait as Coroutine;
             if (co != null && !co.m_done) return;
             MoveNext();
@@ -157,7 +147,6 @@ namespace UnityEngine
                 var y = m_stack.Peek().Current;
                 if (y is IEnumerator) { m_stack.Push((IEnumerator)y); continue; }
                 m_wait = y;
-                if (y is WaitForSeconds) m_resumeTime = Time.time + ((WaitForSeconds)y).m_Seconds;
                 return;
             }
         }

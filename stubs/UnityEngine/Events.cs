@@ -3,16 +3,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
-    public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
-
-    public class UnityEvent
-    {
-        readonly List<UnityAction> m_calls = new List<UnityAction>();
-        public void AddListener(UnityAction call) { m_calls.Add(call); }
-        public void RemoveListener(UnityAction call) { m_calls.Remove(call); }
-        public void Invoke() { foreach (var c in m_calls.ToArray()) c(); }
-    }
 
     public abstract class UnityEvent<T0>
     {

@@ -181,7 +181,6 @@ namespace UnityEngine
             co.MoveNext();
             return co;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.m_done = true; }
         public void StopAllCoroutines() { foreach (var c in m_coroutines) c.m_done = true; m_coroutines.Clear(); }
     }
 

@@ -140,7 +140,6 @@ namespace UnityEngine
         [SerializeField] Material m_Material;
         bool m_ownMaterial;
 
-        public Material sharedMaterial { get { return m_Material; } set { m_Material = value; } }
         /// <summary>This renderer's own copy of its material, made on first use, as the engine does.</summary>
         public Material material
         {
