@@ -158,7 +158,6 @@ public static class InventoryScene
         s.MapNode = Add<UISelectable>("Map Node", map.transform);
         s.MapNode.gameObject.AddComponent<Collider>();
 
-        // The 2D UI comes first, so its icons go before the slots they follow when the scene is destroyed.
         var ui2D = Add<UI2D>("UI2D", root.transform);
         // The 3D UI: the inventory screen, and the zoom container outside it.
         var ui3D = Add<UI3D>("UI3D", root.transform);

@@ -17,7 +17,6 @@ public class Card : MonoBehaviour
     private const float DealDuration = 0.2f;
 
     private CardContainer m_container;
-    private UISelectable m_selectable;
     /// <summary>
     /// Containers the card was dealt from, latest last; Back takes the latest.
     /// </summary>
@@ -32,12 +31,7 @@ public class Card : MonoBehaviour
 
     public UISelectable Selectable
     {
-        get
-        {
-            if (m_selectable == null)
-                m_selectable = GetComponent<UISelectable>();
-            return m_selectable;
-        }
+        get { return GetComponent<UISelectable>(); }
     }
 
     public CardContainer Container

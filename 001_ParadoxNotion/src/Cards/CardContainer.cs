@@ -16,7 +16,6 @@ public class CardContainer : MonoBehaviour
     private UISelectableGroup m_selectableGroup;
 
     private CardBrowserLayout m_layout;
-    private UISelectable m_selectable;
     private List<Card> m_cards = new List<Card>();
     /// <summary>
     /// A card is darkened when any condition returns true for it.
@@ -48,12 +47,7 @@ public class CardContainer : MonoBehaviour
 
     public UISelectable Selectable
     {
-        get
-        {
-            if (m_selectable == null)
-                m_selectable = GetComponent<UISelectable>();
-            return m_selectable;
-        }
+        get { return GetComponent<UISelectable>(); }
     }
 
     public UISelectableGroup SelectableGroup
