@@ -20,7 +20,7 @@ namespace Tests {
 
 		// A task with every member non-default goes out through its converter with exactly the keys
 		// DoSerialize writes, comes back from the JSON text with the same values, and a member of the
-		// wrong kind fails by name while the other members still load.
+		// wrong kind (an enum member where the task has one) fails by name while the other members still load.
 		[Theory]
 		[MemberData(nameof(Converters))]
 		public void TaskRoundTripsThroughItsConverter(string converterName) {
@@ -44,14 +44,14 @@ namespace Tests {
 			Assert.True(result.Succeeded, result.FormattedMessages);
 			Assert.Equal(json, Write(serializer, model, task).ToString());
 
-			string broken = keys[0];
+			string broken = keys.FirstOrDefault(k => model.GetField(k).FieldType.IsEnum) ?? keys[0];
 			data.AsDictionary[broken] = data.AsDictionary[broken].IsList ? new fsData(true) : fsData.CreateList();
 			task = null;
 			result = serializer.TryDeserialize(data, model, ref task);
 			Assert.True(result.Failed);
 			Assert.StartsWith(broken + ": expected ", result.FormattedMessages);
 			fsData loaded = Write(serializer, model, task);
-			foreach (string key in keys.Skip(1)) Assert.Equal(data.AsDictionary[key].ToString(), loaded.AsDictionary[key].ToString());
+			foreach (string key in keys.Where(k => k != broken)) Assert.Equal(data.AsDictionary[key].ToString(), loaded.AsDictionary[key].ToString());
 		}
 
 		static fsData Write(fsSerializer serializer, Type model, object task) {

@@ -210,7 +210,8 @@ namespace ParadoxNotion.Serialization.FullSerializer
 
 		private static string Describe(Type type)
 		{
-			return type.IsGenericType ? type.Name.Substring(0, type.Name.IndexOf('`')) + "<" + string.Join(",", Array.ConvertAll(type.GetGenericArguments(), Describe)) + ">" : type.Name;
+			int tick = type.Name.IndexOf('`');
+			return tick < 0 ? type.Name : type.Name.Substring(0, tick) + "<" + string.Join(",", Array.ConvertAll(type.GetGenericArguments(), Describe)) + ">";
 		}
 	}
 }

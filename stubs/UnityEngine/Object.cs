@@ -12,7 +12,7 @@ namespace UnityEngine
     public class Object
     {
         internal bool m_destroyed;
-        public string name { get; set; }
+        public virtual string name { get; set; }
         public HideFlags hideFlags { get; set; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_destroyed; }
@@ -141,7 +141,7 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return m_gameObject.GetComponentInParent<T>(); }
         public void SendMessage(string methodName, object value = null) { m_gameObject.SendMessage(methodName, value); }
-        public new string name { get { return m_gameObject.name; } set { m_gameObject.name = value; } }
+        public override string name { get { return m_gameObject.name; } set { m_gameObject.name = value; } }
 
         internal override void DestroyNow()
         {
