@@ -51,7 +51,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TryEquip_SwapsTheWeapon_AddsASecondRing_RefusesAThirdAndAnEquippedCard()
+        public void TryEquip_SwapsTheWeapon_AddsEveryRing_RefusesAnEquippedCard()
         {
             var s = Open();
             Inventory.Data data = Player.Instance.InventoryData;
@@ -62,24 +62,16 @@ namespace Tests
             Assert.DoesNotContain(Card(S.Mace), data.Reserve);
             Assert.Equal(new[] { S.Mace, S.Sword, S.Warhammer }, s.Slots[WeaponSlot].Container.Cards.Select(c => c.name));
 
+            // A ring goes on beside the others, however many there are.
             Assert.True(Equip(s, RingSlot, S.SilverRing));
-            Assert.True(Inventory.IsEquipped(data, Card(S.CopperRing)));
-            Assert.True(Inventory.IsEquipped(data, Card(S.SilverRing)));
-
-            Assert.False(Equip(s, RingSlot, S.GoldRing));
-            Assert.False(Inventory.IsEquipped(data, Card(S.GoldRing)));
+            Assert.True(Equip(s, RingSlot, S.GoldRing));
+            Assert.All(new[] { S.CopperRing, S.SilverRing, S.GoldRing }, ring => Assert.True(Inventory.IsEquipped(data, Card(ring))));
             Assert.False(Equip(s, WeaponSlot, S.Mace));
 
             AssertDarkenedAsCheckDarkenSays(s);
-            Assert.True(Card(S.GoldRing).CardTemplate.Darkened);
+            Assert.False(Card(S.GoldRing).CardTemplate.Darkened);
             Assert.False(Card(S.Sword).CardTemplate.Darkened);
             Assert.False(Card(S.Mace).CardTemplate.Darkened);
-
-            // Back on the table no condition darkens the ring.
-            InventoryScene.Press(s.Cancel);
-            InventoryScene.Wait();
-            Assert.Same(DeckManager.Instance.PlayerReserveContainer, Card(S.GoldRing).Container);
-            Assert.False(Card(S.GoldRing).CardTemplate.Darkened);
         }
 
         [Fact]
@@ -115,6 +107,8 @@ namespace Tests
             foreach (string name in new[] { S.Warhammer, S.Mace, S.Buckler })
                 Assert.Same(DeckManager.Instance.PlayerReserveContainer, Card(name).Container);
             Assert.All(s.Slots, slot => Assert.Empty(slot.Container.Cards));
+            // Back on the table no condition darkens the readied shield.
+            Assert.False(Card(S.Buckler).CardTemplate.Darkened);
         }
 
         [Fact]

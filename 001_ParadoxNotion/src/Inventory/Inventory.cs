@@ -61,14 +61,12 @@ public class ShieldRef : Equipment
 }
 
 /// <summary>
-/// The player's equipment rules. One card of each type is equipped, except rings (up to MaxRings);
-/// a shield needs a free hand, so it cannot be equipped beside a two-handed weapon, but it can be
-/// readied as the last shield, which is equipped again with the next one-handed weapon.
+/// The player's equipment rules. One card of each type is equipped, except rings, any number of
+/// which are; a shield needs a free hand, so it cannot be equipped beside a two-handed weapon, but it
+/// can be readied as the last shield, which is equipped again with the next one-handed weapon.
 /// </summary>
 public static class Inventory
 {
-    private const int MaxRings = 2;
-
     /// <summary>
     /// InventoryCategoryCards are the equipped cards; Reserve the owned cards not equipped.
     /// </summary>
@@ -111,23 +109,15 @@ public static class Inventory
     }
 
     /// <summary>
-    /// A reserve card can be equipped, taking the place of the card of its type, except a ring
-    /// when MaxRings are on and a shield while no shield can be equipped.
+    /// A reserve card can be equipped, taking the place of the card of its type (a ring is added
+    /// beside the others), except a shield while no shield can be equipped.
     /// </summary>
     public static bool CanEquip(Data a_data, EquipmentCard a_card)
     {
         if (!CanReady(a_data, a_card))
             return false;
 
-        switch (a_card.EquipmentCategory)
-        {
-            case Equipment.EquipmentType.Shield:
-                return CanEquipShield(a_data);
-            case Equipment.EquipmentType.Ring:
-                return a_data.InventoryCategoryCards.Count(c => c.EquipmentCategory == Equipment.EquipmentType.Ring) < MaxRings;
-            default:
-                return true;
-        }
+        return a_card.EquipmentCategory != Equipment.EquipmentType.Shield || CanEquipShield(a_data);
     }
 
     /// <summary>
