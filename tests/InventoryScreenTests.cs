@@ -169,9 +169,10 @@ namespace Tests
 
             Click(s.BrowseRight.Selectable);
             Wait();
+            // The old and the new weapon stay in the slot on every frame until Category has retracted it.
             Click(Eq(InventorySample.Mace));
-            Wait();
-            Wait();
+            for (int i = 0; i < 80; i++, Engine.Step())
+                Assert.All(new[] { InventorySample.Sword, InventorySample.Mace }, n => Assert.Same(s.Slots[0].Container, Eq(n).Container));
             Assert.Equal("UIInventoryState_Category", State(s));
             Assert.True(Inventory.IsEquipped(Player.Instance.InventoryData, Eq(InventorySample.Mace)));
             Assert.Equal("Iron Mace, Ashwood Sword, Warhammer", Cards(s.Slots[0].Container));

@@ -151,10 +151,10 @@ public static class Inventory
 }
 
 /// <summary>
-/// Moves the player's cards between the equipped set and the reserve, and between their containers
-/// on the table (DeckManager's), then calls back with the card and the container it ended in. A null
-/// container means the table container of the card's new state; a card placed elsewhere returns to
-/// that one when sent back. A card neither equipped nor reserved stays where it is.
+/// Moves the player's cards between the equipped set and the reserve, then calls back with the card
+/// and the container it is in. A card is dealt only into a container given to it; otherwise it stays
+/// where it is, as cards in the inventory's slots do. Sent back, a card goes to the table container
+/// of its new state (DeckManager's); one neither equipped nor reserved goes where it went before.
 /// </summary>
 public static class PlayerEquipment
 {
@@ -224,23 +224,21 @@ public static class PlayerEquipment
     }
 
     /// <summary>
-    /// Deals the card into the container, or its state's table container when none is given, and
-    /// calls back once it is in place. With neither the card stays and the callback comes at once.
+    /// Deals the card into a container other than its own and calls back once it is in place;
+    /// otherwise the card stays and the callback comes at once. Back then takes it to its state's
+    /// table container, if it is not there.
     /// </summary>
     private static void Move(EquipmentCard a_card, CardContainer a_container, CardContainer a_stateContainer, Action<Card, CardContainer> a_callback)
     {
-        CardContainer _container = a_container ?? a_stateContainer;
-        if (_container == null)
-        {
-            if (a_callback != null)
-                a_callback(a_card, a_card.Container);
-            return;
-        }
-
-        CardBatchDeal _deal = Card.Deal(a_card, _container);
-        if (a_stateContainer != null && _container != a_stateContainer)
+        CardBatchDeal _deal = a_container != null && a_container != a_card.Container ? Card.Deal(a_card, a_container) : null;
+        if (a_stateContainer != null && a_card.Container != a_stateContainer)
             a_card.SetDealtFrom(a_stateContainer);
-        if (a_callback != null)
-            _deal.OnComplete += () => a_callback(a_card, _container);
+        if (a_callback == null)
+            return;
+
+        if (_deal != null)
+            _deal.OnComplete += () => a_callback(a_card, a_container);
+        else
+            a_callback(a_card, a_card.Container);
     }
 }
