@@ -205,14 +205,21 @@ namespace Tests
             Assert.Empty(s.Inventory.ZoomContainer.Cards);
             Assert.Equal("Ashwood Sword, Warhammer, Iron Mace", Cards(s.Slots[0].Container));
 
-            Card bandit = s.Inventory.ContextContainer.Cards[0];
-            Point(bandit);
+            // A card that is not last in its row goes back to its own place.
+            CardContainer context = s.Inventory.ContextContainer;
+            string[] places = Places(context);
+            Point(context.Cards[1]);
             Press(s.F2);
             Wait();
             Assert.Equal("UIInventoryState_InspectContext", State(s));
             Press(s.Cancel);
             Wait();
-            Assert.Equal(s.Inventory.ContextContainer, bandit.Container);
+            Assert.Equal(places, Places(context));
+        }
+
+        static string[] Places(CardContainer c)
+        {
+            return c.Cards.Select(x => x.name + " " + x.transform.localPosition).ToArray();
         }
 
         [Fact]
@@ -222,6 +229,8 @@ namespace Tests
             Click(s.Slots[6].Container);
             Wait();
             Assert.Equal("UIInventoryState_SelectModifier", State(s));
+            string[] places = Places(s.Slots[6].Container);
+            string summaries = Summaries(s.Inventory);
 
             Click(InventorySample.Card<ModifierCard>(InventorySample.Blessing));
             Wait();
@@ -231,7 +240,8 @@ namespace Tests
             Press(s.Cancel);
             Wait();
             Assert.Equal("UIInventoryState_SelectModifier", State(s));
-            Assert.Equal(3, s.Slots[6].Container.Cards.Count);
+            Assert.Equal(places, Places(s.Slots[6].Container));
+            Assert.Equal(summaries, Summaries(s.Inventory));
             Assert.Equal(PageSize, s.Inventory.InventoryCardContainer.GetComponentsInChildren<InventoryCardSummary>().Length);
             Assert.Equal("1", Browse(s.BrowseRight));
         }

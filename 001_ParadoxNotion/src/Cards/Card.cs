@@ -10,7 +10,7 @@ public enum SelectionCategory
 /// <summary>
 /// A card on the table. It sits in one container at a time: a deal puts it into its new container
 /// at once and moves it into place over the following frames. Back returns it to the container it
-/// was dealt from.
+/// was dealt from, at the place (index) it had there.
 /// </summary>
 public class Card : MonoBehaviour
 {
@@ -18,9 +18,10 @@ public class Card : MonoBehaviour
 
     private CardContainer m_container;
     /// <summary>
-    /// Containers the card was dealt from, latest last; Back takes the latest.
+    /// Containers the card was dealt from with its place in each, latest last; Back takes the
+    /// latest.
     /// </summary>
-    private List<CardContainer> m_dealtFrom = new List<CardContainer>();
+    private List<KeyValuePair<CardContainer, int>> m_dealtFrom = new List<KeyValuePair<CardContainer, int>>();
 
     private bool m_moving;
     private float m_moveDelay;
@@ -68,25 +69,30 @@ public class Card : MonoBehaviour
     {
         if (m_dealtFrom.Count > 0)
         {
-            CardContainer _container = m_dealtFrom[m_dealtFrom.Count - 1];
+            KeyValuePair<CardContainer, int> _origin = m_dealtFrom[m_dealtFrom.Count - 1];
             m_dealtFrom.RemoveAt(m_dealtFrom.Count - 1);
-            MoveInto(_container, 0f, DealDuration, null, false);
+            _origin.Key.AcquireCard(this, _origin.Value);
+            MoveIntoPlace(0f, DealDuration, null);
         }
     }
 
     /// <summary>
-    /// From now on Back returns the card to this container, whatever it was dealt from before.
+    /// From now on Back returns the card to the end of this container, whatever it was dealt from
+    /// before.
     /// </summary>
     internal void SetDealtFrom(CardContainer a_container)
     {
         m_dealtFrom.Clear();
-        m_dealtFrom.Add(a_container);
+        m_dealtFrom.Add(new KeyValuePair<CardContainer, int>(a_container, -1));
     }
 
-    internal void MoveInto(CardContainer a_container, float a_delay, float a_duration, Action a_onArrive, bool a_recordOrigin)
+    /// <summary>
+    /// a_fromIndex is the card's place in its container, where Back returns it.
+    /// </summary>
+    internal void MoveInto(CardContainer a_container, int a_fromIndex, float a_delay, float a_duration, Action a_onArrive)
     {
-        if (a_recordOrigin && m_container != null && m_container != a_container)
-            m_dealtFrom.Add(m_container);
+        if (m_container != null && m_container != a_container)
+            m_dealtFrom.Add(new KeyValuePair<CardContainer, int>(m_container, a_fromIndex));
 
         a_container.AcquireCard(this);
         MoveIntoPlace(a_delay, a_duration, a_onArrive);

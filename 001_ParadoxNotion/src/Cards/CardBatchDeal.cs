@@ -41,12 +41,16 @@ public class CardBatchDeal
         float _duration = Mathf.Min(a_data.Duration, _maxTotal);
         float _interval = _count > 1 ? Mathf.Min(_duration, (_maxTotal - _duration) / (_count - 1)) : 0f;
 
+        // Each card's place before the batch takes any, so the cards of a batch that come back
+        // return to the places they had.
+        List<int> _places = a_data.Cards.ConvertAll(c => c.Container != null ? c.Container.Cards.IndexOf(c) : -1);
+
         m_remaining = _count;
         for (int i = 0; i < _count; i++)
         {
             Card _card = a_data.Cards[i];
             CardContainer _container = a_data.GetContainer != null ? a_data.GetContainer(_card) : a_data.ToContainer;
-            _card.MoveInto(_container, a_data.StartDelay + i * _interval, _duration, OnCardArrived, true);
+            _card.MoveInto(_container, _places[i], a_data.StartDelay + i * _interval, _duration, OnCardArrived);
         }
     }
 
