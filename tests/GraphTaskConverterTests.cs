@@ -19,7 +19,7 @@ namespace Tests {
 		}
 
 		// A task with every member non-default goes out through its converter with exactly the keys
-		// DoSerialize writes, comes back from the JSON text with the same values, and a member of the
+		// its version info lists, comes back from the JSON text with the same values, and a member of the
 		// wrong kind (an enum member where the task has one) fails by name while the other members still load.
 		[Theory]
 		[MemberData(nameof(Converters))]
@@ -30,7 +30,7 @@ namespace Tests {
 			fsData data, plain;
 			Assert.True(serializer.TrySerialize(model, GraphTasksDemo.BuildSample(model), out data).Succeeded);
 			serializer.TrySerialize(model, Activator.CreateInstance(model), out plain);
-			string[] keys = ((fsIAotConverter)converter).VersionInfo.Members.Select(m => m.JsonName).Where(n => n != "_node").ToArray();
+			string[] keys = ((fsIAotConverter)converter).VersionInfo.Members.Select(m => m.JsonName).ToArray();
 			Assert.Equal(keys.OrderBy(k => k), data.AsDictionary.Keys.OrderBy(k => k));
 			foreach (string key in keys) {
 				Type type = model.GetField(key).FieldType;

@@ -25,8 +25,7 @@ namespace NodeCanvas.Framework
 			public string _name;
 		}
 
-		// The node that owns the task; set by the graph, never written into the task's data.
-		[NonSerialized]
+		// The node that owns the task; set by the graph.
 		public Node _node;
 		public bool _isActive = true;
 		public TaskAgent overrideAgent;

@@ -45,6 +45,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             result += SerializeMember(serialized, null, "m_advanced", model.m_advanced, defaultInstance.m_advanced, false);
             result += SerializeMember(serialized, null, "m_quantity", model.m_quantity, defaultInstance.m_quantity, false);
             result += SerializeMember(serialized, null, "m_removeFromSource", model.m_removeFromSource, defaultInstance.m_removeFromSource, false);
+            result += SerializeMember(serialized, null, "_node", model._node, defaultInstance._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultInstance._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultInstance.overrideAgent, false);
             return result;

@@ -58,7 +58,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
         }
 
         /// <summary>
-        /// Writes the stat limits, operation, rounding and modifier, then the base task flags. The
+        /// Writes the stat limits, operation, rounding and modifier, then the node and the base task flags. The
         /// key names are the save format, so renaming one breaks existing data.
         /// </summary>
         protected override fsResult DoSerialize(SetPlayerFloatStatModification model, Dictionary<string, fsData> serialized) {
@@ -78,6 +78,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             result += SerializeMember(serialized, null, "m_rounding", model.m_rounding, defaultModel.m_rounding, false);
             result += SerializeMember(serialized, null, "m_modifier", model.m_modifier, defaultModel.m_modifier, false);
            
+            result += SerializeMember(serialized, null, "_node", model._node, defaultModel._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent, false);
 

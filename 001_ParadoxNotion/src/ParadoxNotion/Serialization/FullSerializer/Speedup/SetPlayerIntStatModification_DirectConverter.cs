@@ -56,7 +56,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 
         /// <summary>
         /// Writes the integer limits, the operation, the rounding and the float modifier, then the
-        /// task flags. The key strings form the persisted format.
+        /// node and the task flags. The key strings form the persisted format.
         /// </summary>
         protected override fsResult DoSerialize(SetPlayerIntStatModification model, Dictionary<string, fsData> serialized) {
             // += accumulates the per-member results, so every member is attempted even after one
@@ -74,6 +74,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             result += SerializeMember(serialized, null, "m_rounding", model.m_rounding, defaultModel.m_rounding, false);
             result += SerializeMember(serialized, null, "m_modifier", model.m_modifier, defaultModel.m_modifier, false);
 
+            result += SerializeMember(serialized, null, "_node", model._node, defaultModel._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent, false);
 

@@ -46,7 +46,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
         }
 
         /// <summary>
-        /// Writes both score parameters, then the active flag and the agent override. Renaming a
+        /// Writes both score parameters, then the node, the active flag and the agent override. Renaming a
         /// key breaks previously saved graphs.
         /// </summary>
         protected override fsResult DoSerialize(SetScoreTask model, Dictionary<string, fsData> serialized) {
@@ -59,6 +59,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             result += SerializeMember(serialized, null, "m_previousScore", model.m_previousScore, defaultModel.m_previousScore, false);
             result += SerializeMember(serialized, null, "m_newScore", model.m_newScore, defaultModel.m_newScore, false);
           
+            result += SerializeMember(serialized, null, "_node", model._node, defaultModel._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent, false);
 

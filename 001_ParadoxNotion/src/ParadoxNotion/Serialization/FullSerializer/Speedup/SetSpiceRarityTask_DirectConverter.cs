@@ -44,7 +44,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
         }
 
         /// <summary>
-        /// Writes the rarity parameter and then the base task flags, each passed with its default
+        /// Writes the rarity parameter and then the node and the base task flags, each passed with its default
         /// counterpart.
         /// </summary>
         protected override fsResult DoSerialize(SetSpiceRarityTask model, Dictionary<string, fsData> serialized) {
@@ -54,6 +54,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             var defaultModel = SetSpiceRarityTask_DirectConverter.defaultModel;
 
             result += SerializeMember(serialized, null, "m_rarity", model.m_rarity, defaultModel.m_rarity, false);
+            result += SerializeMember(serialized, null, "_node", model._node, defaultModel._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent, false);
 

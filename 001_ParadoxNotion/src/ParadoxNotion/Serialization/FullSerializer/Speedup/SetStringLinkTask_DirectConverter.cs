@@ -46,7 +46,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
         }
 
         /// <summary>
-        /// Writes the target and the value, then the task flags. The order of keys does not matter
+        /// Writes the target and the value, then the node and the task flags. The order of keys does not matter
         /// when loading, but their names do.
         /// </summary>
         protected override fsResult DoSerialize(SetStringLinkTask model, Dictionary<string, fsData> serialized) {
@@ -59,6 +59,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             result += SerializeMember(serialized, null, "m_target", model.m_target, defaultModel.m_target, false);
             result += SerializeMember(serialized, null, "m_value", model.m_value, defaultModel.m_value, false);
 
+            result += SerializeMember(serialized, null, "_node", model._node, defaultModel._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent, false);
 

@@ -44,7 +44,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
         }
 
         /// <summary>
-        /// Writes the transient flag, then the active flag and the agent override, each passed with
+        /// Writes the transient flag, then the node, the active flag and the agent override, each passed with
         /// its default counterpart.
         /// </summary>
         protected override fsResult DoSerialize(SetTransientCardTask model, Dictionary<string, fsData> serialized) {
@@ -55,6 +55,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 
             result += SerializeMember(serialized, null, "m_transient", model.m_transient, defaultModel.m_transient, false);
 
+            result += SerializeMember(serialized, null, "_node", model._node, defaultModel._node, false);
             result += SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive, false);
             result += SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent, false);
 

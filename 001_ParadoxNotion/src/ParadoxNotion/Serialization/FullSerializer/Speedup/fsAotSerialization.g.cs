@@ -50,6 +50,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             GetPlayerIntStatModification reference = defaultModel;
 
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<int>>(serialized, /*overrideConverterType*/ null, "m_value", model.m_value, reference.m_value, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -136,6 +137,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<bool>>(serialized, /*overrideConverterType*/ null, "m_getOriginalScoreValue", model.m_getOriginalScoreValue, reference.m_getOriginalScoreValue, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<int>>(serialized, /*overrideConverterType*/ null, "m_targetScore", model.m_targetScore, reference.m_targetScore, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -220,6 +222,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             GetSpiceCardActivationOwnerTask reference = defaultModel;
 
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<SpiceLink>>(serialized, /*overrideConverterType*/ null, "m_target", model.m_target, reference.m_target, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -300,6 +303,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             GetTrialDifficultyFromDealerCard reference = defaultModel;
 
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<int>>(serialized, /*overrideConverterType*/ null, "m_target", model.m_target, reference.m_target, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -386,6 +390,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<System.Collections.Generic.List<CardLink>>>(serialized, /*overrideConverterType*/ null, "m_source", model.m_source, reference.m_source, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<System.Collections.Generic.List<Keyword>>>(serialized, /*overrideConverterType*/ null, "m_target", model.m_target, reference.m_target, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -470,6 +475,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             GetTrialsUnusedTask reference = defaultModel;
 
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<int>>(serialized, /*overrideConverterType*/ null, "m_unusedTrialCount", model.m_unusedTrialCount, reference.m_unusedTrialCount, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -550,6 +556,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             GuardianAngelTask reference = defaultModel;
 
             result += this.SerializeMember<NodeCanvas.Framework.ActionTask>(serialized, /*overrideConverterType*/ null, "m_confirmTask", model.m_confirmTask, reference.m_confirmTask, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -630,6 +637,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
             HeroicSacrificeTask reference = defaultModel;
 
             result += this.SerializeMember<ActionTaskCard>(serialized, /*overrideConverterType*/ null, "m_cardTask", model.m_cardTask, reference.m_cardTask, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 
@@ -716,6 +724,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 
             result += this.SerializeMember<NavBarControl.NavElementTag>(serialized, /*overrideConverterType*/ null, "m_buttonType", model.m_buttonType, reference.m_buttonType, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.BBParameter<bool>>(serialized, /*overrideConverterType*/ null, "m_highlight", model.m_highlight, reference.m_highlight, /* skipDefault */ false);
+            result += this.SerializeMember<NodeCanvas.Framework.Node>(serialized, /*overrideConverterType*/ null, "_node", model._node, reference._node, /* skipDefault */ false);
             result += this.SerializeMember<bool>(serialized, /*overrideConverterType*/ null, "_isActive", model._isActive, reference._isActive, /* skipDefault */ false);
             result += this.SerializeMember<NodeCanvas.Framework.Task.TaskAgent>(serialized, /*overrideConverterType*/ null, "overrideAgent", model.overrideAgent, reference.overrideAgent, /* skipDefault */ false);
 

@@ -59,6 +59,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 			var defaultModel = FloatToIntTask_DirectConverter.defaultModel;
 			result += this.SerializeMember(serialized, null, "m_source", model.m_source, defaultModel.m_source);
 			result += this.SerializeMember(serialized, null, "m_target", model.m_target, defaultModel.m_target);
+			result += this.SerializeMember(serialized, null, "_node", model._node, defaultModel._node);
 			result += this.SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive);
 			result += this.SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent);
 
@@ -149,6 +150,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 			var defaultModel = GamblersHoodTask_DirectConverter.defaultModel;
 			result += this.SerializeMember(serialized, null, "m_title", model.m_title, defaultModel.m_title);
 			result += this.SerializeMember(serialized, null, "m_cancel", model.m_cancel, defaultModel.m_cancel);
+			result += this.SerializeMember(serialized, null, "_node", model._node, defaultModel._node);
 			result += this.SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive);
 			result += this.SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent);
 
@@ -239,6 +241,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 			var defaultModel = GetActiveSpawnerCardsTask_DirectConverter.defaultModel;
 			result += this.SerializeMember(serialized, null, "m_bbCards", model.m_bbCards, defaultModel.m_bbCards);
 			result += this.SerializeMember(serialized, null, "m_team", model.m_team, defaultModel.m_team);
+			result += this.SerializeMember(serialized, null, "_node", model._node, defaultModel._node);
 			result += this.SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive);
 			result += this.SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent);
 
@@ -353,6 +356,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 			result += this.SerializeMember(serialized, null, "m_num", model.m_num, defaultModel.m_num);
 			result += this.SerializeMember(serialized, null, "m_target", model.m_target, defaultModel.m_target);
 			result += this.SerializeMember(serialized, null, "m_targetList", model.m_targetList, defaultModel.m_targetList);
+			result += this.SerializeMember(serialized, null, "_node", model._node, defaultModel._node);
 			result += this.SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive);
 			result += this.SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent);
 
@@ -503,6 +507,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 			result += this.SerializeMember(serialized, null, "m_num", model.m_num, defaultModel.m_num);
 			result += this.SerializeMember(serialized, null, "m_target", model.m_target, defaultModel.m_target);
 			result += this.SerializeMember(serialized, null, "m_targetList", model.m_targetList, defaultModel.m_targetList);
+			result += this.SerializeMember(serialized, null, "_node", model._node, defaultModel._node);
 			result += this.SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive);
 			result += this.SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent);
 
@@ -617,6 +622,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Speedup {
 			var defaultModel = GetCardStringsTask_DirectConverter.defaultModel;
 			result += this.SerializeMember(serialized, null, "m_stringLinks", model.m_stringLinks, defaultModel.m_stringLinks);
 			result += this.SerializeMember(serialized, null, "m_target", model.m_target, defaultModel.m_target);
+			result += this.SerializeMember(serialized, null, "_node", model._node, defaultModel._node);
 			result += this.SerializeMember(serialized, null, "_isActive", model._isActive, defaultModel._isActive);
 			result += this.SerializeMember(serialized, null, "overrideAgent", model.overrideAgent, defaultModel.overrideAgent);
 
