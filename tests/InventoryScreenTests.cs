@@ -114,7 +114,10 @@ namespace Tests
         [Fact]
         public void BrowseSlot_ExpandsPagedBrowser_CancelRetractsAndBringsSlotsForward()
         {
-            Objects s = Open();
+            Objects s = Build();
+            Eq(InventorySample.Hauberk).Equipment.Type = Eq(InventorySample.HornedHelm).Equipment.Type = Equipment.EquipmentType.Ring;
+            Press(s.PrimaryF1);
+            Wait();
             Click(s.Slots[0].Container);
             Wait();
 
@@ -140,6 +143,17 @@ namespace Tests
             Assert.False(s.Inventory.BrowserUITransition.IsShown);
             Assert.All(s.Slots, x => Assert.True(x.Container.GetComponent<Collider>().enabled));
             Assert.Equal("Ashwood Sword, Warhammer, Iron Mace", Cards(s.Slots[0].Container));
+
+            // Five rings: paging back two cards, then one, shows the first page's summaries.
+            CardContainer rings = s.Slots[5].Container;
+            Click(rings);
+            Wait();
+            foreach (var button in new[] { s.BrowseRight, s.BrowseRight, s.BrowseLeft, s.BrowseLeft })
+            {
+                Click(button.Selectable);
+                Wait();
+            }
+            Assert.Equal(rings.Cards.Take(PageSize).Select(c => c.name).OrderBy(n => n), Summaries(s.Inventory).Split(", ").OrderBy(n => n));
         }
 
         [Fact]

@@ -125,14 +125,14 @@ public class UIInventorySlot : MonoBehaviour
             }
         }
 
-        // Inserting at 0 in ascending order leaves the new entries reversed at the front of the
+        // Inserting each at its own offset keeps the new entries in card order at the front of the
         // list.
         if (startIndexDiff < 0)
         {
             for (int i = 0; i < Mathf.Abs(startIndexDiff); i++)
             {
                 InventoryCardSummary _summary = AddSummary(startIndex + i);
-                m_cardSummaries.Insert(0, _summary);
+                m_cardSummaries.Insert(i, _summary);
             }
         }
         else if (endIndexDiff > 0)
