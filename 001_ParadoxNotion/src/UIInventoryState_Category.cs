@@ -221,6 +221,7 @@ public class UIInventoryState_Category : UIInventoryState
             {
                 _state.TransitionIn(UIInventory.ContextContainer, m_dealInDuration, m_maxDealInDuration, a_slotDealDelay);
             }
+            UIInventory.ContextContainer.SelectableGroup.OnChildHoveredEvent -= OnContextCardHovered;
             UIInventory.ContextContainer.SelectableGroup.OnChildHoveredEvent += OnContextCardHovered;
 
             UIInventoryContextState _nextState = UIInventory.NextContextState;
