@@ -79,6 +79,11 @@ namespace Tests
             for (int frame = 2; frame <= PostProcessScene.NoiseTextureCount; frame++) Render(fx);
             Assert.Same(res.Textures.NoiseTextures[0], mat.GetTexture(Id("_DitheringTex")));
 
+            // Grading without a lookup texture leaves grading off; the frame still completes.
+            fx.LUTTexture = null;
+            Assert.DoesNotContain("GRADING", Render(fx).mat.shaderKeywords);
+            Assert.Empty(RenderTexture.Temporaries);
+
             fx.Mode = AberrationMode.Simple;
             fx.EnableBloom = fx.EnableTonemapping = fx.EnableGrading = fx.EnableDithering = false;
             fx.EnableVignetting = fx.EnableOverlayColor = fx.EnableOverlayTexture = false;

@@ -710,6 +710,7 @@ namespace Sapphire.PostProcess
         void OnDisable()
         {
             if (m_material) DestroyImmediate(m_material);
+            if (m_blurMaterial) DestroyImmediate(m_blurMaterial);
         }
 
         /// <summary>
@@ -861,14 +862,13 @@ namespace Sapphire.PostProcess
                 mat.DisableKeyword("TONEMAPPING");
             }
 
-            if (m_enableGrading)
+            if (m_enableGrading && m_lutTexture != null)
             {
                 // Set up color grading
                 mat.EnableKeyword("GRADING");
                 mat.SetTexture(m_lutTexID, m_lutTexture);
                 // Packs the inverse texel size, the height minus 1 (for a 256x16 strip, 15, the
-                // last slice index), and the blend amount. A null LUT with grading enabled throws
-                // here.
+                // last slice index), and the blend amount. Without a LUT grading stays off.
                 mat.SetVector(m_lutParamsID, new Vector4(1f / m_lutTexture.width, 1f / m_lutTexture.height, m_lutTexture.height - 1f, m_lutContribution));
             }
             else
@@ -1000,14 +1000,14 @@ namespace Sapphire.PostProcess
 
         /// <summary>
         /// Returns the cached material, a new one, or null. A missing shader disables the component
-        /// without clearing m_isSupported.
+        /// and clears m_isSupported.
         /// </summary>
         Material CheckShaderAndCreateMaterial(Shader s, Material m2Create)
         {
             if (!s)
             {
                 Debug.Log("Missing shader in " + ToString());
-                enabled = false;
+                NotSupported();
                 return null;
             }
 
