@@ -100,14 +100,14 @@ public class UIInventoryState_Category : UIInventoryState
                 _modifierCards.Add(_modifierData[i].Card);
             }
 
-            Modifiers.Data _actData = Player.Instance.ModifiersData;
-            for (int i = _actData.Blessings.Count - 1; i >= 0; i--)
+            Modifiers.Data _modifiersData = Player.Instance.ModifiersData;
+            for (int i = _modifiersData.Blessings.Count - 1; i >= 0; i--)
             {
-                _modifierCards.Add(_actData.Blessings[i].Card);
+                _modifierCards.Add(_modifiersData.Blessings[i].Card);
             }
-            for (int i = _actData.Curses.Count - 1; i >= 0; i--)
+            for (int i = _modifiersData.Curses.Count - 1; i >= 0; i--)
             {
-                _modifierCards.Add(_actData.Curses[i].Card);
+                _modifierCards.Add(_modifiersData.Curses[i].Card);
             }
 
             if (_modifierCards.Count > 0)
