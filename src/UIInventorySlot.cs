@@ -158,7 +158,7 @@ public class UIInventorySlot : MonoBehaviour
 
         // Summaries come from a shared pool and are parented under the inventory's summary
         // container.
-        InventoryCardSummary _summary = PoolManager.Instance[UIInventory.Instance.InventoryCardSummary].Get(UIInventory.Instance.InventoryCardContainer) as InventoryCardSummary;
+        InventoryCardSummary _summary = PoolManager.Instance[UIInventory.Instance.InventoryCardSummaryPrefab].Get(UIInventory.Instance.InventoryCardSummaryContainer) as InventoryCardSummary;
         _summary.Set(_card);
 
         return _summary;
@@ -197,11 +197,9 @@ public class UIInventorySlot : MonoBehaviour
 
     public void Expand()
     {
-        CardBrowserLayout m_containerLayout = Container.Layout;
-
         // Skips setup if already expanded, so the page handler is not subscribed twice; labels
         // still refresh.
-        if (!(m_containerLayout is AltCardBrowserLayout))
+        if (!(Container.Layout is AltCardBrowserLayout))
         {
             Container.GetComponent<Collider>().enabled = false;
 
@@ -213,8 +211,7 @@ public class UIInventorySlot : MonoBehaviour
 
             // X is negated to move the expanded row back towards the centre from this slot's
             // offset.
-            Vector3 _posOffset = new Vector3(-transform.localPosition.x, transform.localPosition.y, transform.localPosition.z);
-            _cardLayout.RootPosOffset = _posOffset;
+            _cardLayout.RootPosOffset = new Vector3(-transform.localPosition.x, transform.localPosition.y, transform.localPosition.z);
 
             Container.RepositionCards(0.2f);
 
