@@ -421,7 +421,7 @@ public static class InventoryScene
 
     public static string Summaries(UIInventory a_inventory)
     {
-        return string.Join(", ", a_inventory.InventoryCardContainer.GetComponentsInChildren<InventoryCardSummary>().Select(x => x.Card.name));
+        return string.Join(", ", a_inventory.InventoryCardSummaryContainer.GetComponentsInChildren<InventoryCardSummary>().Select(x => x.Card.name));
     }
 
     public static string Browse(UIInventoryBrowserButton a_button)

@@ -44,7 +44,7 @@ public abstract class UIInventoryContextState : MonoBehaviour
                 // Shifts the layout so the cards sit centred, e.g. 4 cards give 4/2 - 0.5 = 1.5,
                 // which places indices 0 to 3 at -1.5 to 1.5. A single card gets no offset.
                 if (m_usedCards.Count > 1)
-                    offsetCentre = (float)m_usedCards.Count / (float)2f - 0.5f;
+                    offsetCentre = m_usedCards.Count / 2f - 0.5f;
                 indexOffset.SetOffset(-offsetCentre);
             }
 
@@ -340,7 +340,7 @@ public class UIInventory : MonoBehaviour
         get { return m_stateMachine.ActiveState; }
     }
 
-    public InventoryCardSummary InventoryCardSummary
+    public InventoryCardSummary InventoryCardSummaryPrefab
     {
         get
         {
@@ -348,7 +348,7 @@ public class UIInventory : MonoBehaviour
         }
     }
 
-    public Transform InventoryCardContainer
+    public Transform InventoryCardSummaryContainer
     {
         get
         {

@@ -7,7 +7,7 @@ using static InventoryScene;
 namespace Tests
 {
     /// <summary>
-    /// The inventory screen's jobs (issue 7) through the inventory scene, with a user's input.
+    /// The inventory screen's jobs through the inventory scene, with a user's input.
     /// </summary>
     public class InventoryScreenTests
     {
@@ -256,7 +256,7 @@ namespace Tests
             Assert.Equal("UIInventoryState_SelectModifier", State(s));
             Assert.Equal(places, Places(s.Slots[6].Container));
             Assert.Equal(summaries, Summaries(s.Inventory));
-            Assert.Equal(PageSize, s.Inventory.InventoryCardContainer.GetComponentsInChildren<InventoryCardSummary>().Length);
+            Assert.Equal(PageSize, s.Inventory.InventoryCardSummaryContainer.GetComponentsInChildren<InventoryCardSummary>().Length);
             Assert.Equal("1", Browse(s.BrowseRight));
         }
 
