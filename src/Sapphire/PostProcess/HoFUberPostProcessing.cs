@@ -661,7 +661,7 @@ namespace Sapphire.PostProcess
         /// <summary>
         /// One weight per high-quality octave, recomputed every frame from the shape exponent.
         /// </summary>
-        private readonly float[] m_precomputedIterationWeights = new float[6];
+        private readonly float[] m_precomputedIterationWeights = new float[k_downsampleCountHQ];
 
         #endregion
 
