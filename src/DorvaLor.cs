@@ -141,7 +141,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel {
       // OrderMethodType is an enum, so unboxing a null value would throw. A missing value is
       // replaced with the enum's zero value before reading, and the result comes back boxed as an
       // object.
-      case 40: return value == null ? Read((global::Defiant.Data.MapLayoutData.OrderMethodType)(global::Defiant.Data.MapLayoutData.OrderMethodType)0, source) : Read((global::Defiant.Data.MapLayoutData.OrderMethodType)value, source);
+      case 40: return value == null ? Read((global::Defiant.Data.MapLayoutData.OrderMethodType)0, source) : Read((global::Defiant.Data.MapLayoutData.OrderMethodType)value, source);
       case 41: return Read((global::Defiant.Data.MapSlotData)value, source);
       case 42: return Read((global::Defiant.Data.ModData)value, source);
       case 43: return Read((global::Defiant.Data.ObjectiveChannelData)value, source);
@@ -168,20 +168,20 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel {
       // KeyValuePair is a struct, so a null value cannot be unboxed. Reading starts instead from a
       // pair whose key and value are both null, and the caller gets the pair that Read returns
       // rather than the one passed in.
-      case 64: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<int>>)new global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<int>>((string)null, (global::System.Collections.Generic.List<int>)null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<int>>)value, source);
+      case 64: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<int>>(null, null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<int>>)value, source);
       // Reading starts from a null key and a count of zero when no existing pair is given. This is
       // the same as default(KeyValuePair<string, int>).
-      case 65: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, int>)new global::System.Collections.Generic.KeyValuePair<string, int>((string)null, (int)0), source) : Read((global::System.Collections.Generic.KeyValuePair<string, int>)value, source);
-      case 66: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, string>)new global::System.Collections.Generic.KeyValuePair<string, string>((string)null, (string)null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, string>)value, source);
-      case 67: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, float>)new global::System.Collections.Generic.KeyValuePair<string, float>((string)null, (float)0), source) : Read((global::System.Collections.Generic.KeyValuePair<string, float>)value, source);
-      case 68: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<string>>)new global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<string>>((string)null, (global::System.Collections.Generic.List<string>)null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<string>>)value, source);
-      case 69: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.VoiceClipData>)new global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.VoiceClipData>((string)null, (global::Defiant.Data.VoiceClipData)null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.VoiceClipData>)value, source);
-      case 70: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.BlackboardData>)new global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.BlackboardData>((string)null, (global::Defiant.Data.BlackboardData)null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.BlackboardData>)value, source);
+      case 65: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, int>(null, 0), source) : Read((global::System.Collections.Generic.KeyValuePair<string, int>)value, source);
+      case 66: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, string>(null, null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, string>)value, source);
+      case 67: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, float>(null, 0), source) : Read((global::System.Collections.Generic.KeyValuePair<string, float>)value, source);
+      case 68: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<string>>(null, null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::System.Collections.Generic.List<string>>)value, source);
+      case 69: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.VoiceClipData>(null, null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.VoiceClipData>)value, source);
+      case 70: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.BlackboardData>(null, null), source) : Read((global::System.Collections.Generic.KeyValuePair<string, global::Defiant.Data.BlackboardData>)value, source);
       // The starting pair has key 0 and a null list, so an entry that carries no list field keeps
       // a null value.
-      case 71: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.List<global::Defiant.Data.ScoreItemData>>)new global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.List<global::Defiant.Data.ScoreItemData>>((int)0, (global::System.Collections.Generic.List<global::Defiant.Data.ScoreItemData>)null), source) : Read((global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.List<global::Defiant.Data.ScoreItemData>>)value, source);
+      case 71: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.List<global::Defiant.Data.ScoreItemData>>(0, null), source) : Read((global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.List<global::Defiant.Data.ScoreItemData>>)value, source);
       // Both parts start at 0 when no pair is given, so missing fields read back as 0.
-      case 72: return value == null ? Read((global::System.Collections.Generic.KeyValuePair<int, int>)new global::System.Collections.Generic.KeyValuePair<int, int>((int)0, (int)0), source) : Read((global::System.Collections.Generic.KeyValuePair<int, int>)value, source);
+      case 72: return value == null ? Read(new global::System.Collections.Generic.KeyValuePair<int, int>(0, 0), source) : Read((global::System.Collections.Generic.KeyValuePair<int, int>)value, source);
       // An unknown key returns null rather than throwing. Callers cannot tell this apart from a
       // read that legitimately produced null.
       default: return null;
