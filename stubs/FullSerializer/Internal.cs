@@ -36,7 +36,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Internal.DirectConverters
 			{
 				foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 				{
-					if (s_scanned.Add(assembly) && Sees(assembly)) Scan(assembly);
+					if (s_scanned.Add(assembly) && CanHoldConverters(assembly)) Scan(assembly);
 				}
 				Type converterType;
 				return s_converters.TryGetValue(modelType, out converterType) ? converterType : null;
@@ -44,7 +44,7 @@ namespace ParadoxNotion.Serialization.FullSerializer.Internal.DirectConverters
 		}
 
 		// Only this assembly and those referencing it can hold direct converters.
-		private static bool Sees(Assembly assembly)
+		private static bool CanHoldConverters(Assembly assembly)
 		{
 			AssemblyName own = typeof(fsDirectConverter).Assembly.GetName();
 			if (assembly.GetName().Name == own.Name) return true;
